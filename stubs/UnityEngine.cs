@@ -33,8 +33,9 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			components.Add(new T { gameObject = this });
-			return (T)components[^1];
+			var c = new T { gameObject = this };
+			components.Add(c);
+			return c;
 		}
 	}
 
