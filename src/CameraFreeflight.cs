@@ -35,8 +35,7 @@ public class CameraFreeflight : MonoBehaviour
 		{
 			speedNormal --;
 		}
-		// Keypad5 can push the base speed below zero, so it is held at 0 rather than reversing the
-		// keys.
+		// Keypad5 can push the base speed below zero, so it is held at 0.
 		if (speedNormal < 0.0f)
 		{
 			speedNormal = 0.0f;
@@ -67,8 +66,7 @@ public class CameraFreeflight : MonoBehaviour
 			float speedMove = Input.GetKey(KeyCode.LeftShift) ? speedFast : speedNormal;
 					
 			Vector3 forwardVelocity = new Vector3(0.0f, 0.0f, forwardInput * speedMove * Time.deltaTime);
-			// Rotating the step by localRotation moves along where the camera faces, including up
-			// and down; at speed 10 and 0.02s per frame that is 0.2 units.
+			// Rotating the step by localRotation moves along where the camera faces, including up and down.
 			gameObject.transform.localPosition += gameObject.transform.localRotation * forwardVelocity;
 		}
 		if (strafeInput != 0)
